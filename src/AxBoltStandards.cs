@@ -437,162 +437,162 @@ namespace AxValsaVel
         {
             add
             {
-                EventHandler handler2;
+                EventHandler original;
                 EventHandler boltStandardChangedEvent = this.BoltStandardChangedEvent;
                 do
                 {
-                    handler2 = boltStandardChangedEvent;
-                    EventHandler handler3 = (EventHandler)Delegate.Combine(handler2, value);
-                    boltStandardChangedEvent = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this.BoltStandardChangedEvent, handler3, handler2);
+                    original = boltStandardChangedEvent;
+                    EventHandler updated = (EventHandler)Delegate.Combine(original, value);
+                    boltStandardChangedEvent = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this.BoltStandardChangedEvent, updated, original);
                 }
-                while (boltStandardChangedEvent != handler2);
+                while (boltStandardChangedEvent != original);
             }
             remove
             {
-                EventHandler handler2;
+                EventHandler original;
                 EventHandler boltStandardChangedEvent = this.BoltStandardChangedEvent;
                 do
                 {
-                    handler2 = boltStandardChangedEvent;
-                    EventHandler handler3 = (EventHandler)Delegate.Remove(handler2, value);
-                    boltStandardChangedEvent = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this.BoltStandardChangedEvent, handler3, handler2);
+                    original = boltStandardChangedEvent;
+                    EventHandler updated = (EventHandler)Delegate.Remove(original, value);
+                    boltStandardChangedEvent = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this.BoltStandardChangedEvent, updated, original);
                 }
-                while (boltStandardChangedEvent != handler2);
+                while (boltStandardChangedEvent != original);
             }
         }
         public event EventHandler BoltMaterialChanged
         {
             add
             {
-                EventHandler handler2;
+                EventHandler original;
                 EventHandler boltMaterialChangedEvent = this.BoltMaterialChangedEvent;
                 do
                 {
-                    handler2 = boltMaterialChangedEvent;
-                    EventHandler handler3 = (EventHandler)Delegate.Combine(handler2, value);
-                    boltMaterialChangedEvent = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this.BoltMaterialChangedEvent, handler3, handler2);
+                    original = boltMaterialChangedEvent;
+                    EventHandler updated = (EventHandler)Delegate.Combine(original, value);
+                    boltMaterialChangedEvent = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this.BoltMaterialChangedEvent, updated, original);
                 }
-                while (boltMaterialChangedEvent != handler2);
+                while (boltMaterialChangedEvent != original);
             }
             remove
             {
-                EventHandler handler2;
+                EventHandler original;
                 EventHandler boltMaterialChangedEvent = this.BoltMaterialChangedEvent;
                 do
                 {
-                    handler2 = boltMaterialChangedEvent;
-                    EventHandler handler3 = (EventHandler)Delegate.Remove(handler2, value);
-                    boltMaterialChangedEvent = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this.BoltMaterialChangedEvent, handler3, handler2);
+                    original = boltMaterialChangedEvent;
+                    EventHandler updated = (EventHandler)Delegate.Remove(original, value);
+                    boltMaterialChangedEvent = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this.BoltMaterialChangedEvent, updated, original);
                 }
-                while (boltMaterialChangedEvent != handler2);
+                while (boltMaterialChangedEvent != original);
             }
         }
         public event EventHandler BoltSetChanged
         {
             add
             {
-                EventHandler handler2;
+                EventHandler original;
                 EventHandler boltSetChangedEvent = this.BoltSetChangedEvent;
                 do
                 {
-                    handler2 = boltSetChangedEvent;
-                    EventHandler handler3 = (EventHandler)Delegate.Combine(handler2, value);
-                    boltSetChangedEvent = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this.BoltSetChangedEvent, handler3, handler2);
+                    original = boltSetChangedEvent;
+                    EventHandler updated = (EventHandler)Delegate.Combine(original, value);
+                    boltSetChangedEvent = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this.BoltSetChangedEvent, updated, original);
                 }
-                while (boltSetChangedEvent != handler2);
+                while (boltSetChangedEvent != original);
             }
             remove
             {
-                EventHandler handler2;
+                EventHandler original;
                 EventHandler boltSetChangedEvent = this.BoltSetChangedEvent;
                 do
                 {
-                    handler2 = boltSetChangedEvent;
-                    EventHandler handler3 = (EventHandler)Delegate.Remove(handler2, value);
-                    boltSetChangedEvent = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this.BoltSetChangedEvent, handler3, handler2);
+                    original = boltSetChangedEvent;
+                    EventHandler updated = (EventHandler)Delegate.Remove(original, value);
+                    boltSetChangedEvent = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this.BoltSetChangedEvent, updated, original);
                 }
-                while (boltSetChangedEvent != handler2);
+                while (boltSetChangedEvent != original);
             }
         }
         public event EventHandler BoltDiameterChanged
         {
             add
             {
-                EventHandler handler2;
+                EventHandler original;
                 EventHandler boltDiameterChangedEvent = this.BoltDiameterChangedEvent;
                 do
                 {
-                    handler2 = boltDiameterChangedEvent;
-                    EventHandler handler3 = (EventHandler)Delegate.Combine(handler2, value);
-                    boltDiameterChangedEvent = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this.BoltDiameterChangedEvent, handler3, handler2);
+                    original = boltDiameterChangedEvent;
+                    EventHandler updated = (EventHandler)Delegate.Combine(original, value);
+                    boltDiameterChangedEvent = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this.BoltDiameterChangedEvent, updated, original);
                 }
-                while (boltDiameterChangedEvent != handler2);
+                while (boltDiameterChangedEvent != original);
             }
             remove
             {
-                EventHandler handler2;
+                EventHandler original;
                 EventHandler boltDiameterChangedEvent = this.BoltDiameterChangedEvent;
                 do
                 {
-                    handler2 = boltDiameterChangedEvent;
-                    EventHandler handler3 = (EventHandler)Delegate.Remove(handler2, value);
-                    boltDiameterChangedEvent = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this.BoltDiameterChangedEvent, handler3, handler2);
+                    original = boltDiameterChangedEvent;
+                    EventHandler updated = (EventHandler)Delegate.Remove(original, value);
+                    boltDiameterChangedEvent = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this.BoltDiameterChangedEvent, updated, original);
                 }
-                while (boltDiameterChangedEvent != handler2);
+                while (boltDiameterChangedEvent != original);
             }
         }
         public event EventHandler BoltChanged
         {
             add
             {
-                EventHandler handler2;
+                EventHandler original;
                 EventHandler boltChangedEvent = this.BoltChangedEvent;
                 do
                 {
-                    handler2 = boltChangedEvent;
-                    EventHandler handler3 = (EventHandler)Delegate.Combine(handler2, value);
-                    boltChangedEvent = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this.BoltChangedEvent, handler3, handler2);
+                    original = boltChangedEvent;
+                    EventHandler updated = (EventHandler)Delegate.Combine(original, value);
+                    boltChangedEvent = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this.BoltChangedEvent, updated, original);
                 }
-                while (boltChangedEvent != handler2);
+                while (boltChangedEvent != original);
             }
             remove
             {
-                EventHandler handler2;
+                EventHandler original;
                 EventHandler boltChangedEvent = this.BoltChangedEvent;
                 do
                 {
-                    handler2 = boltChangedEvent;
-                    EventHandler handler3 = (EventHandler)Delegate.Remove(handler2, value);
-                    boltChangedEvent = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this.BoltChangedEvent, handler3, handler2);
+                    original = boltChangedEvent;
+                    EventHandler updated = (EventHandler)Delegate.Remove(original, value);
+                    boltChangedEvent = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this.BoltChangedEvent, updated, original);
                 }
-                while (boltChangedEvent != handler2);
+                while (boltChangedEvent != original);
             }
         }
         public event EventHandler AnchorLengthChanged
         {
             add
             {
-                EventHandler handler2;
+                EventHandler original;
                 EventHandler anchorLengthChangedEvent = this.AnchorLengthChangedEvent;
                 do
                 {
-                    handler2 = anchorLengthChangedEvent;
-                    EventHandler handler3 = (EventHandler)Delegate.Combine(handler2, value);
-                    anchorLengthChangedEvent = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this.AnchorLengthChangedEvent, handler3, handler2);
+                    original = anchorLengthChangedEvent;
+                    EventHandler updated = (EventHandler)Delegate.Combine(original, value);
+                    anchorLengthChangedEvent = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this.AnchorLengthChangedEvent, updated, original);
                 }
-                while (anchorLengthChangedEvent != handler2);
+                while (anchorLengthChangedEvent != original);
             }
             remove
             {
-                EventHandler handler2;
+                EventHandler original;
                 EventHandler anchorLengthChangedEvent = this.AnchorLengthChangedEvent;
                 do
                 {
-                    handler2 = anchorLengthChangedEvent;
-                    EventHandler handler3 = (EventHandler)Delegate.Remove(handler2, value);
-                    anchorLengthChangedEvent = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this.AnchorLengthChangedEvent, handler3, handler2);
+                    original = anchorLengthChangedEvent;
+                    EventHandler updated = (EventHandler)Delegate.Remove(original, value);
+                    anchorLengthChangedEvent = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this.AnchorLengthChangedEvent, updated, original);
                 }
-                while (anchorLengthChangedEvent != handler2);
+                while (anchorLengthChangedEvent != original);
             }
         }
         #endregion
