@@ -82,7 +82,7 @@ namespace AxValsaVel
         {
             get
             {
-                if (ocx != null && PropsValid()) return (Font)GetFontFromIFont(ocx.Font);
+                if (ocx != null && PropsValid()) return GetFontFromIFont(ocx.Font);
                 return base.Font;
             }
             set

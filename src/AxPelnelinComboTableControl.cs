@@ -162,7 +162,7 @@ namespace AxValsaVel
             {
                 // The native font arrives as an IFontDisp and is turned into a System.Drawing.Font
                 // by the AxHost helper; the setter below does the reverse conversion.
-                if (ocx != null && PropsValid()) return (Font)GetFontFromIFont(ocx.Font);
+                if (ocx != null && PropsValid()) return GetFontFromIFont(ocx.Font);
                 return base.Font;
             }
             set
